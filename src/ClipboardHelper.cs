@@ -1,0 +1,22 @@
+using System.Windows.Forms;
+
+namespace WebTools
+{
+    public class ClipboardHelper
+    {
+        public static string GetTextFromClipboard()
+        {
+            IDataObject iData = System.Windows.Forms.Clipboard.GetDataObject();
+            // When the clipboard holds no text, GetData returns null, and string.Format turns that
+            // into "" rather than null.
+            return string.Format("{0}", iData.GetData(DataFormats.StringFormat));
+
+        }
+
+        public static void SaveTextToClipboard(string str)
+        {
+            // Passing true keeps the text on the clipboard after the application exits.
+            System.Windows.Forms.Clipboard.SetDataObject(str, true);
+        }
+    }
+}
