@@ -7,9 +7,9 @@ namespace WebTools
         public static string GetTextFromClipboard()
         {
             IDataObject iData = System.Windows.Forms.Clipboard.GetDataObject();
-            // When the clipboard holds no text, GetData returns null, and string.Format turns that
-            // into "" rather than null.
-            return string.Format("{0}", iData.GetData(DataFormats.StringFormat));
+            // An empty clipboard gives a null iData, and text-less data a null GetData; string.Format
+            // turns either into "" rather than null.
+            return string.Format("{0}", iData?.GetData(DataFormats.StringFormat));
 
         }
 
