@@ -5,8 +5,8 @@ namespace WebTools
     public static class StringExtend
     {
         /// <summary>
-        /// Whitespace is always removed, together with the listed chars. For example, "  xxabcx
-        /// ".AdvancedTrim('x') gives "abc". With no chars this is plain Trim. str must not be null.
+        /// Whitespace is always removed, together with the listed chars. For example,
+        /// "  xxabcx ".AdvancedTrim('x') gives "abc". With no chars this is plain Trim. str must not be null.
         /// </summary>
         public static string AdvancedTrim(this string str, params char[] trimChars)
         {
