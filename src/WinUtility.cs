@@ -359,11 +359,11 @@ namespace WebTools
                 catch (Exception) { }
                 return;
             }
-            SaveFileDialog sdf = new SaveFileDialog();
-            sdf.FileName = control.Text;
-            if (sdf.ShowDialog() == DialogResult.OK)
+            SaveFileDialog sfd = new SaveFileDialog();
+            sfd.FileName = control.Text;
+            if (sfd.ShowDialog() == DialogResult.OK)
             {
-                control.Text = System.IO.Path.GetFileName(sdf.FileName);
+                control.Text = System.IO.Path.GetFileName(sfd.FileName);
             }
         }
 
